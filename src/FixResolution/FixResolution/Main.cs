@@ -12,7 +12,7 @@ namespace FixResolution
     {
         void Awake()
         {
-            Harmony.CreateAndPatchAll(typeof(Main));
+            new Harmony("evdatia.FixResolution").CreateClassProcessor(typeof(Main)).Patch();
             SceneManager.activeSceneChanged += SceneManager_activeSceneChanged;
         }
 
